@@ -52,8 +52,7 @@ namespace Evreria
 				once = true;
 				// Scaling happens before orig runs, so the state's own OnEnter already uses the
 				// tripled range (for example, 20 becomes 60).
-				float NewMaxDistance = self.maxDistance * 3f;
-				self.maxDistance = NewMaxDistance;
+				self.maxDistance *= 3f;
 
 			}
 			orig(self);
